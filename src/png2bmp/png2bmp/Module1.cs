@@ -13,25 +13,25 @@ namespace png2bmp
         [STAThread]
         public static void Main()
         {
-            string[] array = Strings.Split(FileSystem.CurDir(), "\\", -1, CompareMethod.Binary);
+            string[] array = Strings.Split(FileSystem.CurDir(), Conversions.ToString(Path.DirectorySeparatorChar), -1, CompareMethod.Binary);
             string text = array[checked(array.Length - 1)];
             int num = 0;
             while (true)
             {
-                if (!File.Exists(FileSystem.CurDir() + "\\" + text + Conversions.ToString(Strings.Chr(65 + num)) + ".png"))
+                if (!File.Exists(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + text + Conversions.ToString(Strings.Chr(65 + num)) + ".png"))
                 {
-                    Console.WriteLine("" + FileSystem.CurDir() + "\\" + text + Conversions.ToString(Strings.Chr(65 + num)) + ".png doesn't exist");
+                    Console.WriteLine("" + FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + text + Conversions.ToString(Strings.Chr(65 + num)) + ".png doesn't exist");
                 }
                 else
                 {
-                    FileStream stream = new FileStream(FileSystem.CurDir() + "\\" + text + Conversions.ToString(Strings.Chr(65 + num)) + ".png", FileMode.Open, FileAccess.Read);
+                    FileStream stream = new FileStream(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + text + Conversions.ToString(Strings.Chr(65 + num)) + ".png", FileMode.Open, FileAccess.Read);
                     Bitmap bitmap = new Bitmap(stream);
                     new ImageConverter();
-                    if (File.Exists(FileSystem.CurDir() + "\\" + text + Conversions.ToString(Strings.Chr(65 + num)) + ".bmp"))
+                    if (File.Exists(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + text + Conversions.ToString(Strings.Chr(65 + num)) + ".bmp"))
                     {
-                        File.Delete(FileSystem.CurDir() + "\\" + text + Conversions.ToString(Strings.Chr(65 + num)) + ".bmp");
+                        File.Delete(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + text + Conversions.ToString(Strings.Chr(65 + num)) + ".bmp");
                     }
-                    bitmap.Save(FileSystem.CurDir() + "\\" + text + Conversions.ToString(Strings.Chr(65 + num)) + ".bmp", ImageFormat.Bmp);
+                    bitmap.Save(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + text + Conversions.ToString(Strings.Chr(65 + num)) + ".bmp", ImageFormat.Bmp);
                 }
                 checked
                 {
