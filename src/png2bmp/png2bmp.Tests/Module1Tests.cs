@@ -47,6 +47,9 @@ namespace png2bmp.Tests
                     Assert.Equal(Color.Blue.ToArgb(), bmp.GetPixel(1, 0).ToArgb());
                 }
             }
+            using (new FileStream(Path.Combine(dir, "tileA.png"), FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            {
+            }
             Assert.False(File.Exists(Path.Combine(dir, "tileB.bmp")));
             Assert.Contains(Path.Combine(dir, "tileB.png") + " doesn't exist", output.ToString());
             Directory.Delete(Path.GetDirectoryName(dir), true);

@@ -32,6 +32,8 @@ namespace png2bmp
                         File.Delete(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + text + Conversions.ToString(Strings.Chr(65 + num)) + ".bmp");
                     }
                     bitmap.Save(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + text + Conversions.ToString(Strings.Chr(65 + num)) + ".bmp", ImageFormat.Bmp);
+                    bitmap.Dispose();
+                    stream.Close();
                 }
                 checked
                 {
