@@ -13,32 +13,32 @@ namespace png2bmp
         [STAThread]
         public static void Main()
         {
-            string[] array = Strings.Split(FileSystem.CurDir(), Conversions.ToString(Path.DirectorySeparatorChar), -1, CompareMethod.Binary);
-            string text = array[checked(array.Length - 1)];
-            int num = 0;
+            string[] folders = Strings.Split(FileSystem.CurDir(), Conversions.ToString(Path.DirectorySeparatorChar), -1, CompareMethod.Binary);
+            string folderName = folders[checked(folders.Length - 1)];
+            int letterIndex = 0;
             while (true)
             {
-                if (!File.Exists(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + text + Conversions.ToString(Strings.Chr(65 + num)) + ".png"))
+                if (!File.Exists(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + folderName + Conversions.ToString(Strings.Chr(65 + letterIndex)) + ".png"))
                 {
-                    Console.WriteLine("" + FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + text + Conversions.ToString(Strings.Chr(65 + num)) + ".png doesn't exist");
+                    Console.WriteLine("" + FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + folderName + Conversions.ToString(Strings.Chr(65 + letterIndex)) + ".png doesn't exist");
                 }
                 else
                 {
-                    FileStream stream = new FileStream(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + text + Conversions.ToString(Strings.Chr(65 + num)) + ".png", FileMode.Open, FileAccess.Read);
+                    FileStream stream = new FileStream(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + folderName + Conversions.ToString(Strings.Chr(65 + letterIndex)) + ".png", FileMode.Open, FileAccess.Read);
                     Bitmap bitmap = new Bitmap(stream);
                     new ImageConverter();
-                    if (File.Exists(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + text + Conversions.ToString(Strings.Chr(65 + num)) + ".bmp"))
+                    if (File.Exists(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + folderName + Conversions.ToString(Strings.Chr(65 + letterIndex)) + ".bmp"))
                     {
-                        File.Delete(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + text + Conversions.ToString(Strings.Chr(65 + num)) + ".bmp");
+                        File.Delete(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + folderName + Conversions.ToString(Strings.Chr(65 + letterIndex)) + ".bmp");
                     }
-                    bitmap.Save(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + text + Conversions.ToString(Strings.Chr(65 + num)) + ".bmp", ImageFormat.Bmp);
+                    bitmap.Save(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + folderName + Conversions.ToString(Strings.Chr(65 + letterIndex)) + ".bmp", ImageFormat.Bmp);
                     bitmap.Dispose();
                     stream.Close();
                 }
                 checked
                 {
-                    num++;
-                    if (num > 9)
+                    letterIndex++;
+                    if (letterIndex > 9)
                     {
                         break;
                     }
