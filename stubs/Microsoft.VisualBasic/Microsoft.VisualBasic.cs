@@ -54,14 +54,6 @@ namespace Microsoft.VisualBasic.CompilerServices
     public sealed class StandardModuleAttribute : Attribute
     {
     }
-
-    public static class Conversions
-    {
-        public static string ToString(char Value)
-        {
-            return Value.ToString();
-        }
-    }
 }
 
 namespace Microsoft.VisualBasic.ApplicationServices

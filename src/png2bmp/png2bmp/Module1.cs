@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 
 namespace png2bmp
 {
@@ -13,25 +12,25 @@ namespace png2bmp
         [STAThread]
         public static void Main()
         {
-            string[] folders = Strings.Split(FileSystem.CurDir(), Conversions.ToString(Path.DirectorySeparatorChar), -1, CompareMethod.Binary);
+            string[] folders = Strings.Split(FileSystem.CurDir(), Path.DirectorySeparatorChar.ToString(), -1, CompareMethod.Binary);
             string folderName = folders[checked(folders.Length - 1)];
             int letterIndex = 0;
             while (true)
             {
-                if (!File.Exists(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + folderName + Conversions.ToString(Strings.Chr(65 + letterIndex)) + ".png"))
+                if (!File.Exists(FileSystem.CurDir() + Path.DirectorySeparatorChar + folderName + Strings.Chr(65 + letterIndex) + ".png"))
                 {
-                    Console.WriteLine("" + FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + folderName + Conversions.ToString(Strings.Chr(65 + letterIndex)) + ".png doesn't exist");
+                    Console.WriteLine(FileSystem.CurDir() + Path.DirectorySeparatorChar + folderName + Strings.Chr(65 + letterIndex) + ".png doesn't exist");
                 }
                 else
                 {
-                    FileStream stream = new FileStream(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + folderName + Conversions.ToString(Strings.Chr(65 + letterIndex)) + ".png", FileMode.Open, FileAccess.Read);
+                    FileStream stream = new FileStream(FileSystem.CurDir() + Path.DirectorySeparatorChar + folderName + Strings.Chr(65 + letterIndex) + ".png", FileMode.Open, FileAccess.Read);
                     Bitmap bitmap = new Bitmap(stream);
                     new ImageConverter();
-                    if (File.Exists(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + folderName + Conversions.ToString(Strings.Chr(65 + letterIndex)) + ".bmp"))
+                    if (File.Exists(FileSystem.CurDir() + Path.DirectorySeparatorChar + folderName + Strings.Chr(65 + letterIndex) + ".bmp"))
                     {
-                        File.Delete(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + folderName + Conversions.ToString(Strings.Chr(65 + letterIndex)) + ".bmp");
+                        File.Delete(FileSystem.CurDir() + Path.DirectorySeparatorChar + folderName + Strings.Chr(65 + letterIndex) + ".bmp");
                     }
-                    bitmap.Save(FileSystem.CurDir() + Conversions.ToString(Path.DirectorySeparatorChar) + folderName + Conversions.ToString(Strings.Chr(65 + letterIndex)) + ".bmp", ImageFormat.Bmp);
+                    bitmap.Save(FileSystem.CurDir() + Path.DirectorySeparatorChar + folderName + Strings.Chr(65 + letterIndex) + ".bmp", ImageFormat.Bmp);
                     bitmap.Dispose();
                     stream.Close();
                 }
