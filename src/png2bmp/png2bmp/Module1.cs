@@ -25,7 +25,6 @@ namespace png2bmp
                 {
                     FileStream stream = new FileStream(FileSystem.CurDir() + Path.DirectorySeparatorChar + folderName + Strings.Chr(65 + letterIndex) + ".png", FileMode.Open, FileAccess.Read);
                     Bitmap bitmap = new Bitmap(stream);
-                    new ImageConverter();
                     if (File.Exists(FileSystem.CurDir() + Path.DirectorySeparatorChar + folderName + Strings.Chr(65 + letterIndex) + ".bmp"))
                     {
                         File.Delete(FileSystem.CurDir() + Path.DirectorySeparatorChar + folderName + Strings.Chr(65 + letterIndex) + ".bmp");
